@@ -30,4 +30,8 @@ public partial class TruckManager : MonoBehaviour {
 		else if(Application.loadedLevelName == "Free") GameObject.Find("Buttons").transform.GetChild(0).gameObject.SetActive(true);
 		else if(Time.timeScale > 0 && GameObject.Find("Buttons") != null) GameObject.Find("Buttons").transform.GetChild(0).gameObject.SetActive(false);
 	}
+	
+	public virtual void ChangeTruck (int truck) {
+		Current = truck;
+	}
 }
