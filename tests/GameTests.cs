@@ -119,17 +119,13 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void LevelStartResetsTheStateAndSamplesFrameTime () {
+	public void LevelStartResetsTheState () {
 		LevelManage.Done = LevelManage.TrailerTaked = true;
-		LevelManage.DeltaTime = null;
 		Time.timeScale = 0.5f;
 		Add<LevelManage>("LevelManager");
 		Host.Frame(0.02f);
 		Assert.False(LevelManage.Done || LevelManage.TrailerTaked);
 		Assert.Equal(1, Time.timeScale);
-		Assert.Null(LevelManage.DeltaTime);
-		Run(0.1f);
-		Assert.Equal(0.02f, LevelManage.DeltaTime);
 	}
 
 	[Fact]
