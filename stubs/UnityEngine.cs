@@ -139,7 +139,7 @@ namespace UnityEngine {
 		public WaitForSeconds (float seconds) { this.seconds = seconds; }
 	}
 
-	public enum SystemLanguage { English, French, German, Spanish, Turkish, Unknown }
+	public enum SystemLanguage { English, German, Turkish, Unknown }
 
 	public static class Application {
 		public static int loadedLevel;
