@@ -192,6 +192,7 @@ public class GameTests {
 		Assert.Equal("Level 1: " + Hints[1], TextOf("InfoText"));
 		Assert.Contains("PlayOneShot YakalaSes", printed);
 		Assert.Contains("Handheld.Vibrate", printed);
+		Assert.Equal("", Printed(() => trailer.OnTriggerEnter(hitch)));
 	}
 
 	[Fact]

@@ -8,7 +8,7 @@ public class TrailerMain : MonoBehaviour  {
 	public TrailerMain () {}
 	public virtual void Start () { GetComponent<Rigidbody>().centerOfMass=COM.localPosition; }
 	public virtual void OnTriggerEnter (Collider x) {
-		if(x.gameObject.tag=="myJoint") {
+		if(x.gameObject.tag=="myJoint" && !Con) {
 			// Snap onto the hitch point before adding the joint, so the joint forms at that pose.
 			transform.position = x.transform.position;
 			Con = gameObject.AddComponent<ConfigurableJoint>();
