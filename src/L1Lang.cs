@@ -1,7 +1,5 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class L1Lang : MonoBehaviour
@@ -14,7 +12,7 @@ public class L1Lang : MonoBehaviour
     {
         // Reads LangCheck.CurrentLang on every call, then resets the info text to the first
         // message.
-        LMan = new Lang(System.IO.Path.Combine(Application.dataPath, "lang"), (string) RuntimeServices.Coerce(LangCheck.CurrentLang, typeof(string)), false);
+        LMan = new Lang(System.IO.Path.Combine(Application.dataPath, "lang"), (string) LangCheck.CurrentLang, false);
         Msg1();
     }
 

@@ -1,7 +1,5 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class TutorialLang : MonoBehaviour
@@ -16,7 +14,7 @@ public class TutorialLang : MonoBehaviour
         // Reads LangCheck.CurrentLang on each call and localizes the heading and close label. It
         // then resets the info text to the first message. TutoText, CloseTab and InfoText must be
         // active with a Text.
-        LMan = new Lang(System.IO.Path.Combine(Application.dataPath, "lang"), (string) RuntimeServices.Coerce(LangCheck.CurrentLang, typeof(string)), false);
+        LMan = new Lang(System.IO.Path.Combine(Application.dataPath, "lang"), (string) LangCheck.CurrentLang, false);
         ((Text) GameObject.Find("TutoText").GetComponent(typeof(Text))).text = LMan.getString("TutoText");
         ((Text) GameObject.Find("CloseTab").GetComponent(typeof(Text))).text = LMan.getString("CloseTab");
         Msg1();
